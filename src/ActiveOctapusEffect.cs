@@ -1,0 +1,34 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class ActiveOctapusEffect : UnityEngine.MonoBehaviour
+{
+	public GameObject OctopusEffect;
+	public ActiveOctapusEffect() {}
+	public virtual void Start()
+	{
+		OctopusEffect.active = false;
+	}
+
+	public virtual void Update()
+	{
+		StartCoroutine(BubbleEffect());
+	}
+
+	public virtual IEnumerator BubbleEffect()
+	{
+		bool good = true;
+		if (OctapusDie.effect == good)
+		{
+			OctopusEffect.active = true;
+			yield return new WaitForSeconds(1);
+			OctopusEffect.active = false;
+		}
+		else
+		{
+			OctopusEffect.active = false;
+		}
+	}
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class BigIslandMove : UnityEngine.MonoBehaviour
+{
+	public float speed;
+	public AudioClip Sound;
+	private bool hasPlayed;
+
+	public BigIslandMove() {}
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		transform.Translate(-Time.deltaTime * speed, 0, 0);
+		StartCoroutine(SoundFuntion());
+	}
+
+	public virtual IEnumerator SoundFuntion()
+	{
+		while ((Time.timeScale > 0))
+		{
+			yield return new WaitForSeconds(5);
+			if (!(hasPlayed))
+			{
+				audio.PlayOneShot(Sound);
+				hasPlayed = true;
+			}
+		}
+	}
+}

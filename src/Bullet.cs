@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Bullet : UnityEngine.MonoBehaviour
+{
+	public GameObject prefab;
+	public int timeDelay;
+
+	public Bullet()
+	{
+		timeDelay = 5;
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Upadate()
+	{
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class DeleteAllPrefs : UnityEngine.MonoBehaviour
+{
+	public string Attention;
+
+	public DeleteAllPrefs()
+	{
+		Attention = string.Empty;
+	}
+
+	public virtual void Start()
+	{
+		PlayerPrefs.DeleteAll();
+	}
+
+	public virtual void Update()
+	{
+		StartCoroutine(Goback());
+	}
+
+	public virtual IEnumerator Goback()
+	{
+		yield return new WaitForSeconds(2);
+		Application.LoadLevel("MainMenu");
+	}
+}

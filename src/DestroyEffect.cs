@@ -1,0 +1,15 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class DestroyEffect : UnityEngine.MonoBehaviour
+{
+	public DestroyEffect() {}
+	public virtual void Update()
+	{
+		if ((Input.GetKeyDown(KeyCode.X) || Input.GetKeyDown(KeyCode.Z) || Input.GetKeyDown(KeyCode.C)))
+		{
+			UnityEngine.Object.Destroy(gameObject);
+		}
+	}
+}

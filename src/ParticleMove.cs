@@ -1,0 +1,18 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ParticleMove : UnityEngine.MonoBehaviour
+{
+	public float speed;
+
+	public ParticleMove()
+	{
+		speed = 0.1f;
+	}
+
+	public virtual void Update()
+	{
+		transform.Translate(Vector3.back * speed);
+	}
+}

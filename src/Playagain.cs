@@ -1,0 +1,33 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Playagain : UnityEngine.MonoBehaviour
+{
+	[NonSerialized]
+	public static bool newGame;
+	public Playagain() {}
+	static Playagain()
+	{
+	}
+
+	public virtual void Awake()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnMouseDown()
+	{
+		newGame = true;
+		Application.LoadLevel(Application.loadedLevel);
+		GameManager.StartGame = false;
+		HarpoonsFire.HarpNumber = 0;
+	}
+}

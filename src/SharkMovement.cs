@@ -1,0 +1,99 @@
+using System;
+using System.Collections;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public class SharkMovement : MonoBehaviour
+{
+	public GameObject Shark;
+
+	public Vector3 SkarkPos;
+
+	public float speed;
+
+	public Transform player;
+
+	private Vector2 fp;
+
+	private Vector2 lp;
+
+	public SharkMovement()
+	{
+		speed = 6f;
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		if (WinGame.SharkMove != flag)
+		{
+			int num = 0;
+			Touch[] touches = Input.touches;
+			int length = touches.Length;
+			while (num < length)
+			{
+				// A new touch resets both points, so each swipe is measured from where it starts.
+				if (touches[num].phase == TouchPhase.Began)
+				{
+					fp = touches[num].position;
+					lp = touches[num].position;
+				}
+				if (touches[num].phase == TouchPhase.Moved)
+				{
+					lp = touches[num].position;
+				}
+				if (touches[num].phase != TouchPhase.Ended)
+				{
+					// Touch y grows upward. fp.y 100 and lp.y 200 give -100, so the shark jumps. A
+					// tap (0) dives. Exactly -50 does neither.
+					if (!(fp.y - lp.y >= -50f))
+					{
+						animation["Jump"].speed = 2.5f;
+						animation.CrossFade("Jump");
+					}
+					else if (!(fp.y - lp.y <= -50f))
+					{
+						animation["Dive"].speed = 2.5f;
+						animation.CrossFade("Dive");
+					}
+				}
+				num++;
+			}
+		}
+		// The left mouse button dives and the right one jumps.
+		if (WinGame.SharkMove != flag && Input.GetMouseButtonDown(0))
+		{
+			animation["Dive"].speed = 2.5f;
+			animation.CrossFade("Dive");
+		}
+		if (WinGame.SharkMove != flag && Input.GetMouseButtonDown(1))
+		{
+			animation["Jump"].speed = 2.5f;
+			animation.CrossFade("Jump");
+		}
+		// While SharkMove holds, force is added and another SharkEscape starts every frame. The
+		// first one freezes time after 5 scaled seconds.
+		if (WinGame.SharkMove)
+		{
+			rigidbody.AddForce(3f, -0.3f, 0f);
+			StartCoroutine(SharkEscape());
+		}
+		// Queues Swimm behind the current clip, so swimming resumes after a jump or dive.
+		animation.PlayQueued("Swimm");
+	}
+
+	public virtual IEnumerator SharkEscape()
+	{
+		yield return new WaitForSeconds(5f);
+		Time.timeScale = 0f;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

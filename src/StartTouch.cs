@@ -1,0 +1,37 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class StartTouch : UnityEngine.MonoBehaviour
+{
+	[NonSerialized]
+	public static bool StartBtn;
+	public GameObject Begin;
+
+	public StartTouch() {}
+	static StartTouch()
+	{
+	}
+
+	public virtual void Start()
+	{
+		bool good = true;
+		StartBtn = false;
+		if ((Playagain.newGame == good))
+		{
+			StartBtn = true;
+			Begin.active = false;
+			Playagain.newGame = false;
+		}
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnMouseDown()
+	{
+		StartBtn = true;
+		Begin.active = false;
+	}
+}
