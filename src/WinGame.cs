@@ -46,6 +46,7 @@ public class WinGame : MonoBehaviour {
 	
 	IEnumerator EndGame(){
 		if (Endoflevel == true){
+			PlayerPrefs.SetInt("SavedLevel" + loadedLevel, loadedLevel);//Unlocks the next level on the menu
 			yield return new WaitForSeconds(2);
 			winfunction ();
 		}
