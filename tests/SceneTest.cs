@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -10,9 +11,18 @@ using Xunit;
 /// </summary>
 public abstract class SceneTest
 {
+	// The game's static state as a fresh start of the app holds it.
+	static readonly (FieldInfo field, object value)[] initial = typeof(GameManager).Assembly.GetTypes()
+		.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+		.Where(f => !f.IsLiteral && !f.IsInitOnly).Select(f => (f, f.GetValue(null))).ToArray();
+
 	protected SceneTest()
 	{
 		Engine.Reset();
+		foreach ((FieldInfo field, object value) in initial)
+		{
+			field.SetValue(null, value);
+		}
 	}
 
 	/// <summary>
@@ -48,4 +58,11 @@ public abstract class SceneTest
 	protected static void Tap(Component button) => button.gameObject.SendMessage("OnMouseDown");
 
 	protected static int Count(string name) => Engine.objects.Count(o => o.name == name);
+
+	protected static GameObject Find(string name) => Engine.objects.Find(o => o.name == name);
+
+	/// <summary>
+	/// Loads the next scene: the objects go, time, prefs and the game's static state stay.
+	/// </summary>
+	protected static void NextScene() => Engine.objects.Clear();
 }
