@@ -116,6 +116,9 @@ public class LevelTests : SceneTest
 		launcher.prefab.tag = "Harpoons";
 		launcher.prefab.AddComponent<Collider>();
 		WinGame end = End(6);
+		StopHarpoons stop = Add<StopHarpoons>();
+		stop.Harpoons = launcher.gameObject;
+		stop.Harpoons2 = Obj("Launcher2");
 		Engine.Frame(1f, 6);
 		Assert.Equal(0, Count("Harpoon(Clone)"));
 		StartTouch.StartBtn = true;
@@ -142,6 +145,9 @@ public class LevelTests : SceneTest
 		Assert.Equal(6, PlayerPrefs.GetInt("SavedLevel6"));
 		Engine.Frame(0.5f, 4);
 		Assert.Equal(0f, Time.timeScale);
+		Enter(stop.gameObject, shark);
+		Engine.Frame(0.5f);
+		Assert.Equal(0, Count("Launcher") + Count("Launcher2"));
 	}
 
 	[Fact]

@@ -99,14 +99,14 @@ namespace UnityEngine
 			AudioListener.pause = false;
 		}
 
-		static MonoBehaviour[] Scripts() => objects.Where(o => o.active).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToArray();
+		static MonoBehaviour[] Scripts() => objects.Where(o => o.active).SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(s => s.enabled).ToArray();
 
 		internal static bool Live(Component component) => component.gameObject.active && objects.Contains(component.gameObject) && component.gameObject.components.Contains(component);
 
 		internal static void Call(MonoBehaviour script, string method, object value = null)
 		{
 			MethodInfo info = script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (info == null || !script.enabled || !Live(script))
+			if (info == null || !Live(script))
 			{
 				return;
 			}
