@@ -87,7 +87,7 @@ public class MenuTests : SceneTest
 		foreach ((Type script, string scene) in buttons)
 		{
 			Application.loadedLevelName = null;
-			Obj().AddComponent(script).gameObject.SendMessage("OnMouseDown");
+			Tap(Obj().AddComponent(script));
 			Assert.Equal(scene, Application.loadedLevelName);
 		}
 		NextScene next = Add<NextScene>();
