@@ -12,17 +12,17 @@ public class BigIslandMove : UnityEngine.MonoBehaviour
 	public BigIslandMove() {}
 	public virtual void Start()
 	{
+		StartCoroutine(SoundFuntion());
 	}
 
 	public virtual void Update()
 	{
 		transform.Translate(-Time.deltaTime * speed, 0, 0);
-		StartCoroutine(SoundFuntion());
 	}
 
 	public virtual IEnumerator SoundFuntion()
 	{
-		while ((Time.timeScale > 0))
+		while (!(hasPlayed))
 		{
 			yield return new WaitForSeconds(5);
 			if (!(hasPlayed))

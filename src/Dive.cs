@@ -9,7 +9,7 @@ public class Dive : UnityEngine.MonoBehaviour
 	{
 	}
 
-	public virtual void FixedUpdate()
+	public virtual void Update()
 	{
 		if (Input.GetMouseButtonDown(0))
 		{

@@ -10,6 +10,7 @@ public class Faces : UnityEngine.MonoBehaviour
 	public GUITexture Smartass;
 	public int InARow;
 	public bool hasPlayed;
+	private bool showing;
 
 	public Faces() {}
 	public virtual void Start()
@@ -22,11 +23,15 @@ public class Faces : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		StartCoroutine(faces());
+		if (!(showing))
+		{
+			StartCoroutine(faces());
+		}
 	}
 
 	public virtual IEnumerator faces()
 	{
+		showing = true;
 		bool good = true;
 		if ((Die.hitten == good))
 		{
@@ -65,5 +70,6 @@ public class Faces : UnityEngine.MonoBehaviour
 			Sad.enabled = false;
 			SharkOctapus.Eaten = false;
 		}
+		showing = false;
 	}
 }

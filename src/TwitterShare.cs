@@ -60,7 +60,7 @@ public class TwitterShare : MonoBehaviour {
 		
 		//====================================================================
 		//URL
-		string url = ShareUrl + "?text= " + WWW.EscapeURL(Text) + link; //Share Text to Share
+		string url = ShareUrl + "?text=" + WWW.EscapeURL(Text + None + link); //Share Text to Share
 		//====================================================================
 		
 		//====================================================================

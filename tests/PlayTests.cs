@@ -63,7 +63,7 @@ public class PlayTests : SceneTest
 		Assert.StartsWith("http://www.facebook.com/dialog/feed?app_id=", Application.openedURL);
 		Assert.Contains("&description=" + text + "&", Application.openedURL);
 		Tap(twitter);
-		Assert.StartsWith("https://twitter.com/intent/tweet?text= " + text, Application.openedURL);
+		Assert.Equal("https://twitter.com/intent/tweet?text=" + text + "%20www.gamestudio.example%2Fshark-it%2F", Application.openedURL);
 	}
 
 	[Fact]
@@ -112,7 +112,7 @@ public class PlayTests : SceneTest
 		Assert.Equal(2.5f, shark.animation["Jump"].speed);
 		Input.touches = new Touch[0];
 		Input.PressMouseButton(0);
-		Engine.Frame(0.5f);
+		Engine.Frame(0.01f);
 		Assert.Equal("Dive", shark.animation.playing);
 		Assert.Equal("SharkDive", dive.animation.playing);
 		Input.PressMouseButton(1);
@@ -177,6 +177,7 @@ public class PlayTests : SceneTest
 		{
 			Assert.Equal(-4f, mover.transform.position.x);
 		}
+		Assert.Single((System.Collections.IList)typeof(Engine).GetField("routines", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null));
 		Assert.Equal(-0.4f, particles.transform.position.z, 5);
 		Assert.Equal(0.375f, water.renderer.material.mainTextureOffset.x);
 		Assert.True(spin.animation.isPlaying);

@@ -16,6 +16,7 @@ namespace UnityEngine
 		/// </summary>
 		public static readonly List<GameObject> objects = new List<GameObject>();
 		static List<Routine> routines = new List<Routine>();
+		static float fixedTime;
 
 		class Routine
 		{
@@ -25,8 +26,9 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Runs count frames of the given length: new scripts get Awake, Main and Start, then all get FixedUpdate, Update
-		/// and OnGUI; then the scaled frame time passes and the coroutines whose wait is over resume.
+		/// Runs count frames of the given length: new scripts get Awake, Main and Start, then all get FixedUpdate once for
+		/// each 0.02 s physics step that the scaled frame time completes, then Update and OnGUI; then the scaled frame time
+		/// passes and the coroutines whose wait is over resume.
 		/// </summary>
 		public static void Frame(float length, int count = 1)
 		{
@@ -46,7 +48,10 @@ namespace UnityEngine
 					}
 				}
 				GUI.drawn.Clear();
-				foreach (string method in new[] { "FixedUpdate", "Update", "OnGUI" })
+				fixedTime += Time.deltaTime;
+				int steps = (int)(fixedTime / 0.02f);
+				fixedTime -= steps * 0.02f;
+				foreach (string method in Enumerable.Repeat("FixedUpdate", steps).Concat(new[] { "Update", "OnGUI" }))
 				{
 					foreach (MonoBehaviour script in Scripts().Where(s => s.started))
 					{
@@ -88,7 +93,7 @@ namespace UnityEngine
 		{
 			objects.Clear();
 			routines.Clear();
-			Time.time = Time.deltaTime = 0f;
+			Time.time = Time.deltaTime = fixedTime = 0f;
 			Time.timeScale = 1f;
 			Input.Clear();
 			PlayerPrefs.DeleteAll();
