@@ -19,8 +19,7 @@ public class ActiveOctapusEffect : UnityEngine.MonoBehaviour
 
 	public virtual IEnumerator BubbleEffect()
 	{
-		bool good = true;
-		if (OctapusDie.effect == good)
+		if (OctapusDie.effect)
 		{
 			OctopusEffect.active = true;
 			yield return new WaitForSeconds(1);

@@ -38,18 +38,18 @@ public class AvoidHarpoons : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		if ((Time.timeScale == 0))
+		if (Time.timeScale == 0)
 		{
 			AvoidMessageObj.active = false;
 			OctopusMessageObj.active = false;
 		}
-		if (((HarpoonsNumber == HarpoondInARow) && ((Time.timeScale == 1) && (Time.timeScale == 1))))
+		if (HarpoonsNumber == HarpoondInARow && Time.timeScale == 1)
 		{
 			RandomNumber();
 			StartCoroutine(AvoidHarpoonsMessage());
 			HarpoonsNumber = 0;
 		}
-		if (((LoadedLevel == 3) && ((MinesNumber == 10) && (Time.timeScale == 1))))
+		if (LoadedLevel == 3 && MinesNumber == 10 && Time.timeScale == 1)
 		{
 			RandomMinesNumber();
 			StartCoroutine(AvoidHarpoonsMessage());
@@ -59,25 +59,24 @@ public class AvoidHarpoons : UnityEngine.MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider hit)
 	{
-		bool good = true;
-		if (((hit.gameObject.tag == "Harpoons") || (hit.gameObject.tag == "Obstacles")))
+		if (hit.gameObject.tag == "Harpoons" || hit.gameObject.tag == "Obstacles")
 		{
-			if (((Time.timeScale == 1) && (Die.hitten != good)))
+			if (Time.timeScale == 1 && !Die.hitten)
 			{
 				HarpoonsNumber++;
 				HarpoonsFire.HarpNumber++;
 			}
 		}
-		if (((LoadedLevel != 3) && ((hit.gameObject.tag == "Octapus") && ((Time.timeScale == 1) && (Time.timeScale == 1)))))
+		if (LoadedLevel != 3 && hit.gameObject.tag == "Octapus" && Time.timeScale == 1)
 		{
 			RandomNumber2();
 			StartCoroutine(OctopusMessage());
 		}
-		if (((hit.gameObject.tag == "Mines") && ((Time.timeScale == 1) && (Die.hitten != good))))
+		if (hit.gameObject.tag == "Mines" && Time.timeScale == 1 && !Die.hitten)
 		{
 			MinesNumber++;
 		}
-		if (((LoadedLevel == 3) && ((hit.gameObject.tag == "OctapusUnderWater") && ((Time.timeScale == 1) && (Time.timeScale == 1)))))
+		if (LoadedLevel == 3 && hit.gameObject.tag == "OctapusUnderWater" && Time.timeScale == 1)
 		{
 			RandomNumber2();
 			StartCoroutine(OctopusMessage());
@@ -95,15 +94,15 @@ public class AvoidHarpoons : UnityEngine.MonoBehaviour
 	public virtual void RandomNumber()
 	{
 		randomNumber = UnityEngine.Random.Range(1, 4);
-		if ((randomNumber <= 1))
+		if (randomNumber <= 1)
 		{
 			AvoidMessageObj = AvoidMessage1;
 		}
-		else if ((randomNumber == 2))
+		else if (randomNumber == 2)
 		{
 			AvoidMessageObj = AvoidMessage2;
 		}
-		else if ((randomNumber >= 3))
+		else if (randomNumber >= 3)
 		{
 			AvoidMessageObj = AvoidMessage3;
 		}
@@ -120,11 +119,11 @@ public class AvoidHarpoons : UnityEngine.MonoBehaviour
 	public virtual void RandomNumber2()
 	{
 		randomNumber2 = UnityEngine.Random.Range(1, 3);
-		if ((randomNumber2 <= 1))
+		if (randomNumber2 <= 1)
 		{
 			OctopusMessageObj = OctopusMessage1;
 		}
-		else if ((randomNumber2 >= 2))
+		else if (randomNumber2 >= 2)
 		{
 			OctopusMessageObj = OctopusMessage2;
 		}
@@ -133,15 +132,15 @@ public class AvoidHarpoons : UnityEngine.MonoBehaviour
 	public virtual void RandomMinesNumber()
 	{
 		randomNumber = UnityEngine.Random.Range(1, 4);
-		if ((randomNumber <= 1))
+		if (randomNumber <= 1)
 		{
 			AvoidMessageObj = AvoidMessage1;
 		}
-		else if ((randomNumber == 2))
+		else if (randomNumber == 2)
 		{
 			AvoidMessageObj = AvoidMessage2;
 		}
-		else if ((randomNumber >= 3))
+		else if (randomNumber >= 3)
 		{
 			AvoidMessageObj = AvoidMessage3;
 		}

@@ -22,10 +22,10 @@ public class BigIslandMove : UnityEngine.MonoBehaviour
 
 	public virtual IEnumerator SoundFuntion()
 	{
-		while (!(hasPlayed))
+		while (!hasPlayed)
 		{
 			yield return new WaitForSeconds(5);
-			if (!(hasPlayed))
+			if (!hasPlayed)
 			{
 				audio.PlayOneShot(Sound);
 				hasPlayed = true;

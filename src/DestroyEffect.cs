@@ -7,7 +7,7 @@ public class DestroyEffect : UnityEngine.MonoBehaviour
 	public DestroyEffect() {}
 	public virtual void Update()
 	{
-		if ((Input.GetKeyDown(KeyCode.X) || Input.GetKeyDown(KeyCode.Z) || Input.GetKeyDown(KeyCode.C)))
+		if (Input.GetKeyDown(KeyCode.X) || Input.GetKeyDown(KeyCode.Z) || Input.GetKeyDown(KeyCode.C))
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}

@@ -41,20 +41,20 @@ public class Die : UnityEngine.MonoBehaviour
 
 	public virtual IEnumerator OnTriggerEnter(Collider hit)
 	{
-		if (((hit.gameObject.name == "Shark_route") && (Time.timeScale == 1)))
+		if (hit.gameObject.name == "Shark_route" && Time.timeScale == 1)
 		{
 			GameManager.SharkLives -= damage;
 			GameManager.Lives -= damage;
 			audio.PlayOneShot(looselife);
 			hitten = true;
 			StartCoroutine(AngelEffect());
-			if ((GameManager.SharkLives > 0))
+			if (GameManager.SharkLives > 0)
 			{
 				Time.timeScale = time;
 				yield return new WaitForSeconds(0.1f);
 				Time.timeScale = orignalTime;
 			}
-			if ((GameManager.SharkLives <= 0))
+			if (GameManager.SharkLives <= 0)
 			{
 				StartCoroutine(AngelEffect());
 				SharkObject.animation.CrossFade("Death");

@@ -16,7 +16,7 @@ public class ExtraLife : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		if ((OctapusDie.ExtraLifeText == 2 && Die.SharkStatus))
+		if (OctapusDie.ExtraLifeText == 2 && Die.SharkStatus)
 		{
 			ExtraLifeText.active = true;
 			ExtraLifeText.animation.Play("WinLife");
@@ -30,8 +30,7 @@ public class ExtraLife : UnityEngine.MonoBehaviour
 
 	public virtual IEnumerator ResetText()
 	{
-		bool good = true;
-		if ((ExtraLifeText.active == good))
+		if (ExtraLifeText.active)
 		{
 			yield return new WaitForSeconds(1);
 			OctapusDie.ExtraLifeText = 0;

@@ -30,27 +30,27 @@ public class FacebookShare : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		Score = GameManager.TotalTries;
-		if ((level == 1))
+		if (level == 1)
 		{
 			LevelNumber = "1";
 		}
-		else if ((level == 2))
+		else if (level == 2)
 		{
 			LevelNumber = "2";
 		}
-		else if ((level == 3))
+		else if (level == 3)
 		{
 			LevelNumber = "3";
 		}
-		else if ((level == 4))
+		else if (level == 4)
 		{
 			LevelNumber = "4";
 		}
-		else if ((level == 5))
+		else if (level == 5)
 		{
 			LevelNumber = "5";
 		}
-		else if ((level == 6))
+		else if (level == 6)
 		{
 			LevelNumber = "6";
 		}

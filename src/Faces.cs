@@ -23,7 +23,7 @@ public class Faces : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(showing))
+		if (!showing)
 		{
 			StartCoroutine(faces());
 		}
@@ -32,8 +32,7 @@ public class Faces : UnityEngine.MonoBehaviour
 	public virtual IEnumerator faces()
 	{
 		showing = true;
-		bool good = true;
-		if ((Die.hitten == good))
+		if (Die.hitten)
 		{
 			Happy.enabled = false;
 			Smartass.enabled = false;
@@ -45,9 +44,9 @@ public class Faces : UnityEngine.MonoBehaviour
 			Die.hitten = false;
 			Explode.Death = false;
 		}
-		else if ((HarpoonsFire.HarpNumber == InARow))
+		else if (HarpoonsFire.HarpNumber == InARow)
 		{
-			if (!(hasPlayed))
+			if (!hasPlayed)
 			{
 				Happy.enabled = false;
 				Smartass.enabled = true;
@@ -59,7 +58,7 @@ public class Faces : UnityEngine.MonoBehaviour
 				Sad.enabled = false;
 			}
 		}
-		else if ((SharkOctapus.Eaten == good))
+		else if (SharkOctapus.Eaten)
 		{
 			Happy.enabled = false;
 			Smartass.enabled = true;

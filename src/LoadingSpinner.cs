@@ -28,9 +28,9 @@ public class LoadingSpinner : UnityEngine.MonoBehaviour
 	{
 		if (loading)
 		{
-			Vector2 pivot = new Vector2((Screen.width / 2), (Screen.height / 2));
-			GUIUtility.RotateAroundPivot((rotAngle % 360), pivot);
-			GUI.DrawTexture(new Rect(((Screen.width - size) / 2), ((Screen.height - size) / 2), size, size), loadingTexture);
+			Vector2 pivot = new Vector2(Screen.width / 2, Screen.height / 2);
+			GUIUtility.RotateAroundPivot(rotAngle % 360, pivot);
+			GUI.DrawTexture(new Rect((Screen.width - size) / 2, (Screen.height - size) / 2, size, size), loadingTexture);
 		}
 	}
 }

@@ -17,8 +17,7 @@ public class MoveBoat : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool b = true;
-		if (WinGame.Endoflevel != b)
+		if (!WinGame.Endoflevel)
 		{
 			// Moves left at speed units per second, independent of frame rate.
 			transform.Translate(-Time.deltaTime * speed, 0f, 0f);

@@ -27,10 +27,9 @@ public class Octapus : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Leftward movement here runs whenever trigger is false, including after a later phase
 		// clears it.
-		if (trigger != flag)
+		if (!trigger)
 		{
 			transform.Translate((0f - Time.deltaTime) * speed, 0f, 0f);
 		}

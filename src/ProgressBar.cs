@@ -32,10 +32,9 @@ public class ProgressBar : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		// The bar is hidden before the game starts, after the level ends, and when loadedLevel is
 		// 6.
-		if (GameManager.StartGame && WinGame.Endoflevel != flag && loadedLevel != 6)
+		if (GameManager.StartGame && !WinGame.Endoflevel && loadedLevel != 6)
 		{
 			GUI.DrawTexture(new Rect(pos.x, pos.y, size.x, size.y), progressBarEmpty);
 			// The group clips the full texture to the fill fraction. For example, progress 0.5

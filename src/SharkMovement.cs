@@ -29,8 +29,7 @@ public class SharkMovement : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (WinGame.SharkMove != flag)
+		if (!WinGame.SharkMove)
 		{
 			int num = 0;
 			Touch[] touches = Input.touches;
@@ -66,12 +65,12 @@ public class SharkMovement : MonoBehaviour
 			}
 		}
 		// The left mouse button dives and the right one jumps.
-		if (WinGame.SharkMove != flag && Input.GetMouseButtonDown(0))
+		if (!WinGame.SharkMove && Input.GetMouseButtonDown(0))
 		{
 			animation["Dive"].speed = 2.5f;
 			animation.CrossFade("Dive");
 		}
-		if (WinGame.SharkMove != flag && Input.GetMouseButtonDown(1))
+		if (!WinGame.SharkMove && Input.GetMouseButtonDown(1))
 		{
 			animation["Jump"].speed = 2.5f;
 			animation.CrossFade("Jump");

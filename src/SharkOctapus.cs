@@ -57,8 +57,6 @@ public class SharkOctapus :MonoBehaviour {
 	
 	IEnumerator OnTriggerEnter (Collider hit){
 		
-		bool able = true;
-		
 		if(loadedLevel != 3){
 			if(hit.gameObject.tag == "Octapus" && Die.SharkStatus && Time.timeScale == 1){//If The Gam is not paused! 
 				audio.PlayOneShot(CollectOctapusSound);
@@ -76,7 +74,7 @@ public class SharkOctapus :MonoBehaviour {
 			}
 		}
 		else if(loadedLevel == 3){
-			if(hit.gameObject.tag == "OctapusUnderWater" && Explode.Death != able && Time.timeScale == 1){//If The Gam is not paused! 
+			if(hit.gameObject.tag == "OctapusUnderWater" && !Explode.Death && Time.timeScale == 1){//If The Gam is not paused! 
 				audio.PlayOneShot(CollectOctapusSound);
 				Eaten = true;
 				

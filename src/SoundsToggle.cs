@@ -17,13 +17,12 @@ public class SoundsToggle : MonoBehaviour
 	/// </summary>
 	public virtual void FixedUpdate()
 	{
-		bool flag = true;
 		if (!SoundsOff)
 		{
 			On.active = false;
 			Off.active = true;
 		}
-		else if (SoundsOff == flag)
+		else if (SoundsOff)
 		{
 			On.active = true;
 			Off.active = false;

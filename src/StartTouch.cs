@@ -15,9 +15,8 @@ public class StartTouch : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool good = true;
 		StartBtn = false;
-		if ((Playagain.newGame == good))
+		if (Playagain.newGame)
 		{
 			StartBtn = true;
 			Begin.active = false;

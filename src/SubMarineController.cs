@@ -17,9 +17,7 @@ public class SubMarineController : MonoBehaviour {
 	}
 	
 	void SubMove(){
-		bool able = true;
-		
-		if (Up == able){
+		if (Up){
 			transform.Translate(0, Time.deltaTime * speed , 0 );
 		}
 		else if(Up == false){
