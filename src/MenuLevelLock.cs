@@ -127,7 +127,7 @@ public class MenuLevelLock : MonoBehaviour
 			return;
 		}
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		RaycastHit hitInfo = default(RaycastHit);
+		RaycastHit hitInfo;
 		// Only colliders within 20 units of the camera count. Matching is by GameObject name, so
 		// renaming a collider object breaks its link to the level.
 		if (!Physics.Raycast(ray, out hitInfo, 20f))

@@ -38,7 +38,7 @@ public class NetController : MonoBehaviour
 		// Waits StartTime (10 by default) scaled seconds. Movement stops once the shark is dead.
 		if (timer >= StartTime && Die.SharkStatus)
 		{
-			transform.Translate((0f - Time.deltaTime) * speed, 0f, 0f);
+			transform.Translate(-Time.deltaTime * speed, 0f, 0f);
 		}
 		Animations();
 	}
@@ -74,7 +74,7 @@ public class NetController : MonoBehaviour
 	public virtual void Animations()
 	{
 		// Rotates every frame from the start time until the net lands.
-		if (!(timer < StartTime) && !landing)
+		if (timer >= StartTime && !landing)
 		{
 			Net.animation.Play("NetRotate");
 		}

@@ -31,11 +31,11 @@ public class Octapus : MonoBehaviour
 		// clears it.
 		if (!trigger)
 		{
-			transform.Translate((0f - Time.deltaTime) * speed, 0f, 0f);
+			transform.Translate(-Time.deltaTime * speed, 0f, 0f);
 		}
 		if (trigger)
 		{
-			transform.Translate(0f, (0f - Time.deltaTime) * diveSpeed, 0f);
+			transform.Translate(0f, -Time.deltaTime * diveSpeed, 0f);
 		}
 		// Each later trigger clears the one before it, so the phases go: dive, swim, rise, swim.
 		// In the trigger2 and trigger4 phases the first move also runs, so the octopus moves left
@@ -43,7 +43,7 @@ public class Octapus : MonoBehaviour
 		if (trigger2)
 		{
 			trigger = false;
-			transform.Translate((0f - Time.deltaTime) * speed, 0f, 0f);
+			transform.Translate(-Time.deltaTime * speed, 0f, 0f);
 		}
 		if (trigger3)
 		{
@@ -53,7 +53,7 @@ public class Octapus : MonoBehaviour
 		if (trigger4)
 		{
 			trigger3 = false;
-			transform.Translate((0f - Time.deltaTime) * speed, 0f, 0f);
+			transform.Translate(-Time.deltaTime * speed, 0f, 0f);
 		}
 	}
 

@@ -30,7 +30,7 @@ public class OctapusSpawn : MonoBehaviour
 			{
 				yield return new WaitForSeconds(5f);
 				// Needs a scene object named "OctapusSpawn".
-				GameObject Octapus = (GameObject)UnityEngine.Object.Instantiate(OctapusPrefab, GameObject.Find("OctapusSpawn").transform.position, GameObject.Find("OctapusSpawn").transform.rotation);
+				UnityEngine.Object.Instantiate(OctapusPrefab, GameObject.Find("OctapusSpawn").transform.position, GameObject.Find("OctapusSpawn").transform.rotation);
 				OctapusObj--;
 			}
 		}

@@ -50,12 +50,12 @@ public class SharkMovement : MonoBehaviour
 				{
 					// Touch y grows upward. fp.y 100 and lp.y 200 give -100, so the shark jumps. A
 					// tap (0) dives. Exactly -50 does neither.
-					if (!(fp.y - lp.y >= -50f))
+					if (fp.y - lp.y < -50f)
 					{
 						animation["Jump"].speed = 2.5f;
 						animation.CrossFade("Jump");
 					}
-					else if (!(fp.y - lp.y <= -50f))
+					else if (fp.y - lp.y > -50f)
 					{
 						animation["Dive"].speed = 2.5f;
 						animation.CrossFade("Dive");

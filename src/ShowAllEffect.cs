@@ -18,7 +18,7 @@ public class ShowAllEffect : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		Transform clone = (Transform) UnityEngine.Object.Instantiate(Effect[i], new Vector3(0, 0, 0), Quaternion.identity);
+		UnityEngine.Object.Instantiate(Effect[i], new Vector3(0, 0, 0), Quaternion.identity);
 	}
 
 	public virtual void Update()
@@ -34,7 +34,7 @@ public class ShowAllEffect : UnityEngine.MonoBehaviour
 			{
 				i--;
 			}
-			Transform clone = (Transform) UnityEngine.Object.Instantiate(Effect[i], new Vector3(0, 0, 0), Quaternion.identity);
+			UnityEngine.Object.Instantiate(Effect[i], new Vector3(0, 0, 0), Quaternion.identity);
 		}
 		if (Input.GetKeyDown(KeyCode.X))
 		{
@@ -46,11 +46,11 @@ public class ShowAllEffect : UnityEngine.MonoBehaviour
 			{
 				i = 0;
 			}
-			Transform clone0 = (Transform) UnityEngine.Object.Instantiate(Effect[i], new Vector3(0, 0, 0), Quaternion.identity);
+			UnityEngine.Object.Instantiate(Effect[i], new Vector3(0, 0, 0), Quaternion.identity);
 		}
 		if (Input.GetKeyDown(KeyCode.C))
 		{
-			Transform clone1 = (Transform) UnityEngine.Object.Instantiate(Effect[i], new Vector3(0, 0, 0), Quaternion.identity);
+			UnityEngine.Object.Instantiate(Effect[i], new Vector3(0, 0, 0), Quaternion.identity);
 		}
 	}
 }

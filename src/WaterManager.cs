@@ -9,9 +9,7 @@ public class WaterManager : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		//Check if the game is paused or not
-		float Time_scale = Time.timeScale;//RETURN THE TIME STATUS
-		
-		if(Time_scale != 0){
+		if(Time.timeScale != 0){
 			audio.clip = SeaSound;
 			audio.Play();
 		}
