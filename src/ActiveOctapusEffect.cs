@@ -3,10 +3,10 @@ using System.Collections;
 using UnityEngine;
 
 [Serializable]
-public class ActiveOctapusEffect : UnityEngine.MonoBehaviour
+public class ActiveOctapusEffect : MonoBehaviour
 {
 	public GameObject OctopusEffect;
-	public ActiveOctapusEffect() {}
+
 	public virtual void Start()
 	{
 		OctopusEffect.active = false;

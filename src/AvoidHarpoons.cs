@@ -3,7 +3,7 @@ using System.Collections;
 using UnityEngine;
 
 [Serializable]
-public class AvoidHarpoons : UnityEngine.MonoBehaviour
+public class AvoidHarpoons : MonoBehaviour
 {
 	public GameObject AvoidMessageObj;
 	public GameObject OctopusMessageObj;
@@ -24,10 +24,6 @@ public class AvoidHarpoons : UnityEngine.MonoBehaviour
 	public AvoidHarpoons()
 	{
 		HarpoondInARow = 4;
-	}
-
-	static AvoidHarpoons()
-	{
 	}
 
 	public virtual void Start()

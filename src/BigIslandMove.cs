@@ -3,13 +3,12 @@ using System.Collections;
 using UnityEngine;
 
 [Serializable]
-public class BigIslandMove : UnityEngine.MonoBehaviour
+public class BigIslandMove : MonoBehaviour
 {
 	public float speed;
 	public AudioClip Sound;
 	private bool hasPlayed;
 
-	public BigIslandMove() {}
 	public virtual void Start()
 	{
 		StartCoroutine(SoundFuntion());

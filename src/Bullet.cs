@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class Bullet : UnityEngine.MonoBehaviour
+public class Bullet : MonoBehaviour
 {
 	public GameObject prefab;
 	public int timeDelay;

@@ -2,11 +2,10 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class BulletEndPointMove : UnityEngine.MonoBehaviour
+public class BulletEndPointMove : MonoBehaviour
 {
 	public float speed;
 
-	public BulletEndPointMove() {}
 	public virtual void Start()
 	{
 	}

@@ -2,10 +2,9 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class CloudsMove : UnityEngine.MonoBehaviour
+public class CloudsMove : MonoBehaviour
 {
 	public float speed;
-	public CloudsMove() {}
 
 	public virtual void Start()
 	{

@@ -3,7 +3,7 @@ using System.Collections;
 using UnityEngine;
 
 [Serializable]
-public class DeleteAllPrefs : UnityEngine.MonoBehaviour
+public class DeleteAllPrefs : MonoBehaviour
 {
 	public string Attention;
 

@@ -2,9 +2,8 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class DestroyEffect : UnityEngine.MonoBehaviour
+public class DestroyEffect : MonoBehaviour
 {
-	public DestroyEffect() {}
 	public virtual void Update()
 	{
 		if (Input.GetKeyDown(KeyCode.X) || Input.GetKeyDown(KeyCode.Z) || Input.GetKeyDown(KeyCode.C))

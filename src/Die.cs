@@ -3,7 +3,7 @@ using System.Collections;
 using UnityEngine;
 
 [Serializable]
-public class Die : UnityEngine.MonoBehaviour
+public class Die : MonoBehaviour
 {
 	public GameObject SharkObject;
 	public GameObject clone;

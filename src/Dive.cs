@@ -2,9 +2,8 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class Dive : UnityEngine.MonoBehaviour
+public class Dive : MonoBehaviour
 {
-	public Dive() {}
 	public virtual void Start()
 	{
 	}

@@ -2,9 +2,8 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class ExitGame : UnityEngine.MonoBehaviour
+public class ExitGame : MonoBehaviour
 {
-	public ExitGame() {}
 	public virtual void Start()
 	{
 	}

@@ -4,11 +4,10 @@ using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
-public class ExtraLife : UnityEngine.MonoBehaviour
+public class ExtraLife : MonoBehaviour
 {
 	public GameObject ExtraLifeText;
 
-	public ExtraLife() {}
 	public virtual void Start()
 	{
 		ExtraLifeText.active = false;

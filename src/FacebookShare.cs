@@ -3,7 +3,7 @@ using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
-public class FacebookShare : UnityEngine.MonoBehaviour
+public class FacebookShare : MonoBehaviour
 {
 	private string AppId;
 	private string ShareUrl;

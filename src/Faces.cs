@@ -3,7 +3,7 @@ using System.Collections;
 using UnityEngine;
 
 [Serializable]
-public class Faces : UnityEngine.MonoBehaviour
+public class Faces : MonoBehaviour
 {
 	public GUITexture Happy;
 	public GUITexture Sad;
@@ -12,7 +12,6 @@ public class Faces : UnityEngine.MonoBehaviour
 	public bool hasPlayed;
 	private bool showing;
 
-	public Faces() {}
 	public virtual void Start()
 	{
 		Happy.enabled = true;

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class LoadingSpinner : UnityEngine.MonoBehaviour
+public class LoadingSpinner : MonoBehaviour
 {
 	public bool loading;
 	public Texture loadingTexture;

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class ParticleMove : UnityEngine.MonoBehaviour
+public class ParticleMove : MonoBehaviour
 {
 	public float speed;
 

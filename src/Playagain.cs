@@ -2,14 +2,10 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class Playagain : UnityEngine.MonoBehaviour
+public class Playagain : MonoBehaviour
 {
 	[NonSerialized]
 	public static bool newGame;
-	public Playagain() {}
-	static Playagain()
-	{
-	}
 
 	public virtual void Awake()
 	{

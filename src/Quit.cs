@@ -2,9 +2,8 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class Quit : UnityEngine.MonoBehaviour
+public class Quit : MonoBehaviour
 {
-	public Quit() {}
 	public virtual void Start()
 	{
 	}

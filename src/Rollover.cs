@@ -2,12 +2,11 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class Rollover : UnityEngine.MonoBehaviour
+public class Rollover : MonoBehaviour
 {
 	public GUITexture rollover;
 	public GUITexture ActiveBtn;
 
-	public Rollover() {}
 	public virtual void Start()
 	{
 	}

@@ -3,7 +3,7 @@ using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
-public class ShowAllEffect : UnityEngine.MonoBehaviour
+public class ShowAllEffect : MonoBehaviour
 {
 	public string[] EffectName;
 	public Transform[] Effect;

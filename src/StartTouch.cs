@@ -2,16 +2,11 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class StartTouch : UnityEngine.MonoBehaviour
+public class StartTouch : MonoBehaviour
 {
 	[NonSerialized]
 	public static bool StartBtn;
 	public GameObject Begin;
-
-	public StartTouch() {}
-	static StartTouch()
-	{
-	}
 
 	public virtual void Start()
 	{
