@@ -14,9 +14,9 @@ public class SharkMovement : MonoBehaviour
 
 	public Transform player;
 
-	private Vector2 fp;
+	private Vector2 firstPoint;
 
-	private Vector2 lp;
+	private Vector2 lastPoint;
 
 	public SharkMovement()
 	{
@@ -31,37 +31,37 @@ public class SharkMovement : MonoBehaviour
 	{
 		if (!WinGame.SharkMove)
 		{
-			int num = 0;
+			int i = 0;
 			Touch[] touches = Input.touches;
 			int length = touches.Length;
-			while (num < length)
+			while (i < length)
 			{
 				// A new touch resets both points, so each swipe is measured from where it starts.
-				if (touches[num].phase == TouchPhase.Began)
+				if (touches[i].phase == TouchPhase.Began)
 				{
-					fp = touches[num].position;
-					lp = touches[num].position;
+					firstPoint = touches[i].position;
+					lastPoint = touches[i].position;
 				}
-				if (touches[num].phase == TouchPhase.Moved)
+				if (touches[i].phase == TouchPhase.Moved)
 				{
-					lp = touches[num].position;
+					lastPoint = touches[i].position;
 				}
-				if (touches[num].phase != TouchPhase.Ended)
+				if (touches[i].phase != TouchPhase.Ended)
 				{
-					// Touch y grows upward. fp.y 100 and lp.y 200 give -100, so the shark jumps. A
-					// tap (0) dives. Exactly -50 does neither.
-					if (fp.y - lp.y < -50f)
+					// Touch y grows upward. firstPoint.y 100 and lastPoint.y 200 give -100, so the shark
+					// jumps. A tap (0) dives. Exactly -50 does neither.
+					if (firstPoint.y - lastPoint.y < -50f)
 					{
 						animation["Jump"].speed = 2.5f;
 						animation.CrossFade("Jump");
 					}
-					else if (fp.y - lp.y > -50f)
+					else if (firstPoint.y - lastPoint.y > -50f)
 					{
 						animation["Dive"].speed = 2.5f;
 						animation.CrossFade("Dive");
 					}
 				}
-				num++;
+				i++;
 			}
 		}
 		// The left mouse button dives and the right one jumps.
