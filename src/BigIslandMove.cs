@@ -24,11 +24,8 @@ public class BigIslandMove : MonoBehaviour
 		while (!hasPlayed)
 		{
 			yield return new WaitForSeconds(5);
-			if (!hasPlayed)
-			{
-				audio.PlayOneShot(Sound);
-				hasPlayed = true;
-			}
+			audio.PlayOneShot(Sound);
+			hasPlayed = true;
 		}
 	}
 }
