@@ -26,7 +26,7 @@ public class HarpoonsFire : Bullet
 			yield return new WaitForSeconds(timeDelay);
 			if (StopBullets && GameManager.StartGame && Die.SharkStatus)
 			{
-				UnityEngine.Object.Instantiate(prefab, transform.position, transform.rotation);
+				Instantiate(prefab, transform.position, transform.rotation);
 			}
 		}
 	}

@@ -56,7 +56,7 @@ public class NetController : MonoBehaviour
 		}
 		if (hit.gameObject.name == "BulletEndPoint")
 		{
-			UnityEngine.Object.Destroy(Net);
+			Destroy(Net);
 		}
 		if (hit.gameObject.name == "Shark_route")
 		{

@@ -35,12 +35,12 @@ public class OctapusDie : MonoBehaviour
 			// The octopus is removed only at normal speed. During the slow-motion death it stays.
 			if (Time.timeScale == 1f)
 			{
-				UnityEngine.Object.Destroy(this.Octapus);
+				Destroy(Octapus);
 			}
 		}
 		if (hit.gameObject.name == "BulletEndPoint")
 		{
-			UnityEngine.Object.Destroy(this.Octapus);
+			Destroy(Octapus);
 		}
 	}
 
@@ -58,7 +58,7 @@ public class OctapusDie : MonoBehaviour
 		// Once lives reach 4, every octopus with this script removes itself each frame.
 		if (GameManager.Lives >= 4)
 		{
-			UnityEngine.Object.Destroy(this.Octapus);
+			Destroy(Octapus);
 		}
 	}
 

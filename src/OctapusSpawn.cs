@@ -30,7 +30,7 @@ public class OctapusSpawn : MonoBehaviour
 			{
 				yield return new WaitForSeconds(5f);
 				// Needs a scene object named "OctapusSpawn".
-				UnityEngine.Object.Instantiate(OctapusPrefab, GameObject.Find("OctapusSpawn").transform.position, GameObject.Find("OctapusSpawn").transform.rotation);
+				Instantiate(OctapusPrefab, GameObject.Find("OctapusSpawn").transform.position, GameObject.Find("OctapusSpawn").transform.rotation);
 				OctapusObj--;
 			}
 		}

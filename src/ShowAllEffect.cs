@@ -18,7 +18,7 @@ public class ShowAllEffect : MonoBehaviour
 
 	public virtual void Start()
 	{
-		UnityEngine.Object.Instantiate(Effect[i], new Vector3(0, 0, 0), Quaternion.identity);
+		Instantiate(Effect[i], new Vector3(0, 0, 0), Quaternion.identity);
 	}
 
 	public virtual void Update()
@@ -34,7 +34,7 @@ public class ShowAllEffect : MonoBehaviour
 			{
 				i--;
 			}
-			UnityEngine.Object.Instantiate(Effect[i], new Vector3(0, 0, 0), Quaternion.identity);
+			Instantiate(Effect[i], new Vector3(0, 0, 0), Quaternion.identity);
 		}
 		if (Input.GetKeyDown(KeyCode.X))
 		{
@@ -46,11 +46,11 @@ public class ShowAllEffect : MonoBehaviour
 			{
 				i = 0;
 			}
-			UnityEngine.Object.Instantiate(Effect[i], new Vector3(0, 0, 0), Quaternion.identity);
+			Instantiate(Effect[i], new Vector3(0, 0, 0), Quaternion.identity);
 		}
 		if (Input.GetKeyDown(KeyCode.C))
 		{
-			UnityEngine.Object.Instantiate(Effect[i], new Vector3(0, 0, 0), Quaternion.identity);
+			Instantiate(Effect[i], new Vector3(0, 0, 0), Quaternion.identity);
 		}
 	}
 }
