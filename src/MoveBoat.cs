@@ -25,13 +25,10 @@ public class MoveBoat : MonoBehaviour
 		}
 		else
 		{
-			if (WinGame.Endoflevel)
-			{
-				transform.Translate(-Time.deltaTime * speed, 0f, 0f);
-				// Runs every frame after the level ends, so a new End coroutine starts each frame;
-				// end turns true 3.5 seconds after the first.
-				StartCoroutine(End());
-			}
+			transform.Translate(-Time.deltaTime * speed, 0f, 0f);
+			// Runs every frame after the level ends, so a new End coroutine starts each frame;
+			// end turns true 3.5 seconds after the first.
+			StartCoroutine(End());
 		}
 	}
 	
@@ -39,7 +36,6 @@ public class MoveBoat : MonoBehaviour
 	{
 		yield return new WaitForSeconds(3.5f);
 		end = true;
-		yield break;
 	}
 	
 	public virtual void Main()

@@ -31,10 +31,8 @@ public class SharkMovement : MonoBehaviour
 	{
 		if (!WinGame.SharkMove)
 		{
-			int i = 0;
 			Touch[] touches = Input.touches;
-			int length = touches.Length;
-			while (i < length)
+			for (int i = 0; i < touches.Length; i++)
 			{
 				// A new touch resets both points, so each swipe is measured from where it starts.
 				if (touches[i].phase == TouchPhase.Began)
@@ -61,7 +59,6 @@ public class SharkMovement : MonoBehaviour
 						animation.CrossFade("Dive");
 					}
 				}
-				i++;
 			}
 		}
 		// The left mouse button dives and the right one jumps.
