@@ -22,7 +22,7 @@ public class SoundsToggle : MonoBehaviour
 			On.active = false;
 			Off.active = true;
 		}
-		else if (SoundsOff)
+		else
 		{
 			On.active = true;
 			Off.active = false;
