@@ -16,6 +16,7 @@ namespace UnityEngine
 		/// </summary>
 		public static readonly List<GameObject> objects = new List<GameObject>();
 		static List<Routine> routines = new List<Routine>();
+		const float fixedStep = 0.02f;
 		static float fixedTime;
 
 		class Routine
@@ -49,8 +50,8 @@ namespace UnityEngine
 				}
 				GUI.drawn.Clear();
 				fixedTime += Time.deltaTime;
-				int steps = (int)(fixedTime / 0.02f);
-				fixedTime -= steps * 0.02f;
+				int steps = (int)(fixedTime / fixedStep);
+				fixedTime -= steps * fixedStep;
 				foreach (string method in Enumerable.Repeat("FixedUpdate", steps).Concat(new[] { "Update", "OnGUI" }))
 				{
 					foreach (MonoBehaviour script in Scripts().Where(s => s.started))
