@@ -7,7 +7,6 @@ public class BigIslandMove : MonoBehaviour
 {
 	public float speed;
 	public AudioClip Sound;
-	private bool hasPlayed;
 
 	public virtual void Start()
 	{
@@ -21,11 +20,7 @@ public class BigIslandMove : MonoBehaviour
 
 	public virtual IEnumerator SoundFuntion()
 	{
-		while (!hasPlayed)
-		{
-			yield return new WaitForSeconds(5);
-			audio.PlayOneShot(Sound);
-			hasPlayed = true;
-		}
+		yield return new WaitForSeconds(5);
+		audio.PlayOneShot(Sound);
 	}
 }
