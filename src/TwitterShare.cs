@@ -11,9 +11,9 @@ public class TwitterShare : MonoBehaviour {
 	
 	private const string LevelComplete = "I won the Level "; //Message 1
 	private const string Challenge = "Can you play better than me?"; //More Info -or- Challenge
-	private const string None = " "; //Use this to separate the messages
+	private const string Space = " "; //Use this to separate the messages
 	private const string On = "on Shark-it, with "; // Use this
-	private const string SpanAttitud = "Attempts! "; // More Info -or- Attributes plural
+	private const string Attempts = "Attempts! "; // More Info -or- Attributes plural
 	private string LevelNumber; // Level Number or Id
 	
 	private int Score; // Score -> Short for Total Tries
@@ -54,13 +54,13 @@ public class TwitterShare : MonoBehaviour {
 		
 		//====================================================================
 		//String to share
-		string Text = LevelComplete + None + LevelNumber + None + On + Score + None + SpanAttitud + Challenge;
+		string Text = LevelComplete + Space + LevelNumber + Space + On + Score + Space + Attempts + Challenge;
 		//Example: I won the Level [LevelNumber] on Shark-it, with [ count ] Attempts! [Challenge]
 		//====================================================================
 		
 		//====================================================================
 		//URL
-		string url = ShareUrl + "?text=" + WWW.EscapeURL(Text + None + link); //Share Text to Share
+		string url = ShareUrl + "?text=" + WWW.EscapeURL(Text + Space + link); //Share Text to Share
 		//====================================================================
 		
 		//====================================================================
