@@ -15,7 +15,7 @@ public class AvoidHarpoons : MonoBehaviour
 	public int LoadedLevel;
 	public int HarpoondInARow;
 	private int randomNumber;
-	private int randomNumber2;
+	private int randomOctopusNumber;
 	[NonSerialized]
 	public static int HarpoonsNumber;
 	[NonSerialized]
@@ -65,7 +65,7 @@ public class AvoidHarpoons : MonoBehaviour
 		}
 		if (LoadedLevel != 3 && hit.gameObject.tag == "Octapus" && Time.timeScale == 1)
 		{
-			RandomNumber2();
+			RandomOctopusNumber();
 			StartCoroutine(OctopusMessage());
 		}
 		if (hit.gameObject.tag == "Mines" && Time.timeScale == 1 && !Die.hitten)
@@ -74,7 +74,7 @@ public class AvoidHarpoons : MonoBehaviour
 		}
 		if (LoadedLevel == 3 && hit.gameObject.tag == "OctapusUnderWater" && Time.timeScale == 1)
 		{
-			RandomNumber2();
+			RandomOctopusNumber();
 			StartCoroutine(OctopusMessage());
 		}
 	}
@@ -112,14 +112,14 @@ public class AvoidHarpoons : MonoBehaviour
 		OctopusMessageObj.active = false;
 	}
 
-	public virtual void RandomNumber2()
+	public virtual void RandomOctopusNumber()
 	{
-		randomNumber2 = UnityEngine.Random.Range(1, 3);
-		if (randomNumber2 <= 1)
+		randomOctopusNumber = UnityEngine.Random.Range(1, 3);
+		if (randomOctopusNumber <= 1)
 		{
 			OctopusMessageObj = OctopusMessage1;
 		}
-		else if (randomNumber2 >= 2)
+		else if (randomOctopusNumber >= 2)
 		{
 			OctopusMessageObj = OctopusMessage2;
 		}
