@@ -13,7 +13,7 @@ public class TwitterShare : MonoBehaviour {
 	private const string Challenge = "Can you play better than me?"; //More Info -or- Challenge
 	private const string Space = " "; //Use this to separate the messages
 	private const string On = "on Shark-it, with "; // Use this
-	private const string Attempts = "Attempts! "; // More Info -or- Attributes plural
+	private const string Attempts = "Attempts! "; // More Info -or- Attempts
 	private string LevelNumber; // Level Number or Id
 	
 	private int Score; // Score -> Short for Total Tries
